@@ -55,7 +55,7 @@ public class PluginTests
     }
 
     [Fact]
-    public void OpeningShowsFirmwareInTitleAndLoadsBasicConfig()
+    public void OpeningShowsModuleInfoAndLoadsBasicConfig()
     {
         pac9093.SetPreset(2, 0, -40);
         pac9093.SetChannelMode(2, 1, 2);
@@ -63,7 +63,12 @@ public class PluginTests
         pac9093.SetLowPassFilter(2, 2, 5);
         Execute(2, form =>
         {
-            Assert.Equal("i-9093W Firmware = " + pac9093.FirmwareVersion(2).ToString("X"), form.Text);
+            string firmware = pac9093.FirmwareVersion(2).ToString("X");
+            Assert.Equal("i-9093W Firmware = " + firmware, form.Text);
+            Assert.Equal("2", Find<TextBox>(form, "txtSlot").Text);
+            Assert.Equal(firmware, Find<TextBox>(form, "txtFirmware").Text);
+            Assert.Equal(pac9093.GetLibVersion().ToString("X"), Find<TextBox>(form, "txtLibVer").Text);
+            Assert.Equal(pac9093.GetLibDate(), Find<TextBox>(form, "txtLibDate").Text);
             Assert.Equal("-40", Find<TextBox>(form, "txtPreset0").Text);
             Assert.Equal("Dir/Pulse", Find<ComboBox>(form, "cboMode1").Text);
             Assert.True(Find<CheckBox>(form, "ckXOR2").Checked);
@@ -105,17 +110,37 @@ public class PluginTests
     }
 
     [Fact]
-    public void ResetEncoderLoadsPresetIntoCount()
+    public void MonitorShowsCountsRestartedByResetEncoderAndExitReturns()
     {
-        int encoder = 0;
-        Execute(0, form =>
+        pac9093.SetPreset(0, 1, -5);
+        pac9093.SetPreset(0, 2, 12);
+        string events = Execute(0, form =>
         {
             Find<TextBox>(form, "txtPreset0").Text = "777";
             Find<Button>(form, "Config0").PerformClick();
             Find<Button>(form, "btnReset").PerformClick();
+        }, form =>
+        {
+            Assert.Equal("777", Find<TextBox>(form, "txtCH00").Text);
+            Assert.Equal("-5", Find<TextBox>(form, "txtCH01").Text);
+            Assert.Equal("12", Find<TextBox>(form, "txtCH02").Text);
+            Find<Button>(form, "btnExit").PerformClick();
         });
-        pac9093.ReadEncoder(0, 0, ref encoder);
-        Assert.Equal(777, encoder);
+        Assert.Equal("", events);
+    }
+
+    [Fact]
+    public void ChoosingLatchSignalEdgeWritesItAndReadsItBack()
+    {
+        byte edge = 0;
+        Execute(3, form =>
+        {
+            Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            Find<ComboBox>(form, "cboEdge").SelectedIndex = 1;
+            Assert.Equal("Rising Edge", Find<ComboBox>(form, "cboEdge").Text);
+        });
+        pac9093.GetExSignal(3, ref edge);
+        Assert.Equal(1, edge);
     }
 
     [Fact]

@@ -8,7 +8,8 @@ namespace pac_i9093Net
     public static class pac9093
     {
         const int Ok = 0, BadSlotOrChannel = -1;
-        const short Firmware = 0x0100;
+        const short Firmware = 0x0100, LibVersion = 0x0100;
+        const string LibDate = "Dec 11 2026";
 
         class Channel
         {
@@ -52,6 +53,8 @@ namespace pac_i9093Net
 
         public static int Init(short slot) { return At(slot) == null ? BadSlotOrChannel : Ok; }
         public static short FirmwareVersion(short slot) { return Firmware; }
+        public static short GetLibVersion() { return LibVersion; }
+        public static string GetLibDate() { return LibDate; }
 
         public static int SetPreset(short slot, int ch, int preset) { return Set(slot, ch, c => c.Preset = preset); }
         public static int GetPreset(short slot, int ch, ref int preset) { return Get(slot, ch, c => c.Preset, ref preset); }

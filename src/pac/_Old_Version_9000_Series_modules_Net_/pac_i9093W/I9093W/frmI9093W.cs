@@ -105,8 +105,13 @@ namespace LANNOTRA
                         slotIndex = slot;                                                       
                         version = pac9093.FirmwareVersion( slotIndex );                                                
                         this.Text = gIO.module.ID +" Firmware = "+ version.ToString("X");
+                        txtSlot.Text = slot.ToString();
+                        txtFirmware.Text = version.ToString("X");
+                        txtLibVer.Text = pac9093.GetLibVersion().ToString("X");
+                        txtLibDate.Text = pac9093.GetLibDate();
                         ShowConfig(); 
                         LoadCompareTriggConfig();                      
+                        LoadLatchConfig();
                    }
                    catch( Exception ex )
                    {
@@ -154,7 +159,18 @@ namespace LANNOTRA
         private void btnExit_Click(object sender, EventArgs e)
         {
                runFlag = false;
-               this.Dispose();
+               this.Close();
+        }
+        
+        private void frmI9093W_Shown(object sender, EventArgs e)
+        {
+            runFlag = true;
+            RunMonitor();
+        }
+        
+        private void frmI9093W_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            runFlag = false;
         }
         
         private void cboEdge_SelectedIndexChanged(object sender, EventArgs e)
@@ -1015,6 +1031,8 @@ namespace LANNOTRA
             this.MinimizeBox = false;
             this.Name = "frmI9093W";
             this.Text = "frmI9093W";
+            this.Shown += new EventHandler(this.frmI9093W_Shown);
+            this.FormClosed += new FormClosedEventHandler(this.frmI9093W_FormClosed);
             this.tabPage3.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
