@@ -144,6 +144,63 @@ public class PluginTests
     }
 
     [Fact]
+    public void ChoosingExternalLatchModeWritesItForThatChannel()
+    {
+        byte mode = 0, other = 0;
+        Execute(4, form =>
+        {
+            Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            Find<ComboBox>(form, "cboExLatchMode2").SelectedIndex = 2;
+            Assert.Equal("Latch", Find<ComboBox>(form, "cboExLatchMode2").Text);
+        });
+        pac9093.GetExTrigMode(4, 2, ref mode);
+        pac9093.GetExTrigMode(4, 1, ref other);
+        Assert.Equal(new byte[] { 2, 0 }, new[] { mode, other });
+    }
+
+    [Fact]
+    public void SetCompareTriggerOutWritesEachChannel()
+    {
+        byte enable = 0;
+        int first = 0, distance = 0;
+        Execute(6, form =>
+        {
+            Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
+            Find<CheckBox>(form, "ckEnCompare0").Checked = true;
+            Find<TextBox>(form, "txtFirstPos0").Text = "500";
+            Find<TextBox>(form, "txtDistance0").Text = "100";
+            Find<TextBox>(form, "txtDistance2").Text = "-3";
+            Find<Button>(form, "btnSetCompareTrigger").PerformClick();
+            Assert.True(Find<CheckBox>(form, "ckEnCompare0").Checked);
+            Assert.Equal("500", Find<TextBox>(form, "txtFirstPos0").Text);
+            Assert.Equal("100", Find<TextBox>(form, "txtDistance0").Text);
+        });
+        pac9093.GetTriggerOutConfig(6, 0, ref enable);
+        pac9093.GetFirstTrigPosition(6, 0, ref first);
+        pac9093.GetTrigDistance(6, 0, ref distance);
+        Assert.Equal(new[] { 1, 500, 100 }, new[] { enable, first, distance });
+        pac9093.GetTrigDistance(6, 2, ref distance);
+        Assert.Equal(-3, distance);
+    }
+
+    [Fact]
+    public void ResetNextPositionRestartsAtFirstTriggerPosition()
+    {
+        pac9093.SetFirstTrigPosition(7, 0, 500);
+        pac9093.SetFirstTrigPosition(7, 2, 40);
+        Execute(7, form =>
+        {
+            Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
+            Assert.Equal("0", Find<TextBox>(form, "txtNextPos0").Text);
+            Find<Button>(form, "btnResetNextPos").PerformClick();
+        }, form =>
+        {
+            Assert.Equal("500", Find<TextBox>(form, "txtNextPos0").Text);
+            Assert.Equal("40", Find<TextBox>(form, "txtNextPos2").Text);
+        });
+    }
+
+    [Fact]
     public void FailureInsideDialogIsRaisedToHost()
     {
         string events = Execute(5, form =>

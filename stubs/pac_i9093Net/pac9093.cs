@@ -81,9 +81,13 @@ namespace pac_i9093Net
             return Ok;
         }
 
+        public static int SetExTrigMode(short slot, int ch, byte mode) { return Set(slot, ch, c => c.ExTrigMode = mode); }
         public static int GetExTrigMode(short slot, int ch, ref byte mode) { return Get(slot, ch, c => c.ExTrigMode, ref mode); }
+        public static int SetTriggerOutConfig(short slot, int ch, byte enable) { return Set(slot, ch, c => c.TriggerOut = enable); }
         public static int GetTriggerOutConfig(short slot, int ch, ref byte enable) { return Get(slot, ch, c => c.TriggerOut, ref enable); }
+        public static int SetFirstTrigPosition(short slot, int ch, int position) { return Set(slot, ch, c => c.FirstPos = position); }
         public static int GetFirstTrigPosition(short slot, int ch, ref int position) { return Get(slot, ch, c => c.FirstPos, ref position); }
+        public static int SetTrigDistance(short slot, int ch, int distance) { return Set(slot, ch, c => c.Distance = distance); }
         public static int GetTrigDistance(short slot, int ch, ref int distance) { return Get(slot, ch, c => c.Distance, ref distance); }
 
         public static int ReadEncoder(short slot, int ch, ref int encoder) { return Get(slot, ch, c => c.Encoder, ref encoder); }
@@ -91,5 +95,6 @@ namespace pac_i9093Net
         public static int ReadLatchedPosition(short slot, int ch, ref int position) { return Get(slot, ch, c => c.Latched, ref position); }
         public static int ReadNextPosition(short slot, int ch, ref int position) { return Get(slot, ch, c => c.NextPos, ref position); }
         public static int ResetEncoder(short slot, int ch) { return Set(slot, ch, c => c.Encoder = c.Preset); }
+        public static int ResetNextPosition(short slot, int ch) { return Set(slot, ch, c => c.NextPos = c.FirstPos); }
     }
 }

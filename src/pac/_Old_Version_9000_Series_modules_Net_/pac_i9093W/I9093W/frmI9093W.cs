@@ -144,16 +144,35 @@ namespace LANNOTRA
         
         private void SetExternLatchMode(object sender, EventArgs e)
         {
+            if (activated)
+            {
+                int ch = int.Parse(((ComboBox)sender).Tag.ToString());
+                pac9093.SetExTrigMode(slotIndex, ch, (byte)((ComboBox)sender).SelectedIndex);
+                LoadLatchConfig();
+            }
         }
         
         
         private void btnSetCompareTrigger_Click(object sender, EventArgs e)
         {
+            CheckBox[] ckEnCompare = { ckEnCompare0, ckEnCompare1, ckEnCompare2 };
+            TextBox[] txtFirstPos =  { txtFirstPos0, txtFirstPos1, txtFirstPos2 };
+            TextBox[] txtDistance =  { txtDistance0, txtDistance1, txtDistance2 };
+            for (int ch = 0; ch < 3; ch++)
+            {
+                if (ckEnCompare[ch].Checked) pac9093.SetTriggerOutConfig(slotIndex, ch, 1);
+                else pac9093.SetTriggerOutConfig(slotIndex, ch, 0);
+                pac9093.SetFirstTrigPosition(slotIndex, ch, Convert.ToInt32(txtFirstPos[ch].Text));
+                pac9093.SetTrigDistance(slotIndex, ch, Convert.ToInt32(txtDistance[ch].Text));
+            }
+            LoadCompareTriggConfig();
         }
         
         
         private void btnResetNextPos_Click(object sender, EventArgs e)
         {
+            for (int ch = 0; ch < 3; ch++)
+                pac9093.ResetNextPosition(slotIndex, ch);
         }
         
         private void btnExit_Click(object sender, EventArgs e)
@@ -507,6 +526,7 @@ namespace LANNOTRA
             this.cboExLatchMode2.Size = new Size(105, 23);
             this.cboExLatchMode2.TabIndex = 263;
             this.cboExLatchMode2.Tag = "2";
+            this.cboExLatchMode2.SelectedIndexChanged += new EventHandler(this.SetExternLatchMode);
             // 
             // cboExLatchMode0
             // 
@@ -518,6 +538,7 @@ namespace LANNOTRA
             this.cboExLatchMode0.Size = new Size(105, 23);
             this.cboExLatchMode0.TabIndex = 261;
             this.cboExLatchMode0.Tag = "0";
+            this.cboExLatchMode0.SelectedIndexChanged += new EventHandler(this.SetExternLatchMode);
             // 
             // ckXOR0
             // 
@@ -538,6 +559,7 @@ namespace LANNOTRA
             this.cboExLatchMode1.Size = new Size(105, 23);
             this.cboExLatchMode1.TabIndex = 262;
             this.cboExLatchMode1.Tag = "1";
+            this.cboExLatchMode1.SelectedIndexChanged += new EventHandler(this.SetExternLatchMode);
             // 
             // txtLatched0
             // 
@@ -610,6 +632,7 @@ namespace LANNOTRA
             this.btnSetCompareTrigger.Size = new Size(304, 28);
             this.btnSetCompareTrigger.TabIndex = 270;
             this.btnSetCompareTrigger.Text = "Set Compare Trigger Out";
+            this.btnSetCompareTrigger.Click += new EventHandler(this.btnSetCompareTrigger_Click);
             // 
             // txtDistance0
             // 
@@ -681,6 +704,7 @@ namespace LANNOTRA
             this.btnResetNextPos.Size = new Size(133, 28);
             this.btnResetNextPos.TabIndex = 259;
             this.btnResetNextPos.Text = "Reset Next Position";
+            this.btnResetNextPos.Click += new EventHandler(this.btnResetNextPos_Click);
             // 
             // txtNextPos0
             // 
