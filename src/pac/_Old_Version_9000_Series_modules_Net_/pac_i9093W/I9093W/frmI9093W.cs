@@ -231,18 +231,18 @@ namespace LANNOTRA
             CheckBox[] ckEnCompare = { ckEnCompare0, ckEnCompare1, ckEnCompare2 };
             TextBox[] txtFirstPos =  { txtFirstPos0, txtFirstPos1, txtFirstPos2 };
             TextBox[] txtDistance =  { txtDistance0, txtDistance1, txtDistance2 };           
-            int pulseWidth = 0;              
+            int position = 0;              
             for (int ch = 0; ch < 3; ch++)
             {              
                 pac9093.GetTriggerOutConfig(slotIndex, ch, ref enable);
                 if (enable == 1) ckEnCompare[ch].Checked = true;
                 else ckEnCompare[ch].Checked = false;
 
-                pac9093.GetFirstTrigPosition(slotIndex, ch, ref pulseWidth);
-                txtFirstPos[ch].Text = pulseWidth.ToString();
+                pac9093.GetFirstTrigPosition(slotIndex, ch, ref position);
+                txtFirstPos[ch].Text = position.ToString();
 
-                pac9093.GetTrigDistance(slotIndex, ch, ref pulseWidth);
-                txtDistance[ch].Text = pulseWidth.ToString();
+                pac9093.GetTrigDistance(slotIndex, ch, ref position);
+                txtDistance[ch].Text = position.ToString();
             }                        
         }
         
